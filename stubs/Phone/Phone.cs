@@ -87,13 +87,13 @@ public static class Phone
 		public OSAppTheme RequestedTheme => OSAppTheme.Unspecified;
 
 		public void BeginInvokeOnMainThread(Action action) => action();
-		public Ticker CreateTicker() => null;
+		public Ticker CreateTicker() => throw new NotSupportedException();
 		public Assembly[] GetAssemblies() => AppDomain.CurrentDomain.GetAssemblies();
-		public string GetHash(string input) => input;
-		public string GetMD5Hash(string input) => input;
-		public Color GetNamedColor(string name) => Color.Default;
-		public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes) => 14;
-		public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint) => new SizeRequest();
+		public string GetHash(string input) => throw new NotSupportedException();
+		public string GetMD5Hash(string input) => throw new NotSupportedException();
+		public Color GetNamedColor(string name) => throw new NotSupportedException();
+		public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes) => throw new NotSupportedException();
+		public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint) => throw new NotSupportedException();
 		public Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken) => throw new NotSupportedException();
 		public IIsolatedStorageFile GetUserStoreForApplication() => throw new NotSupportedException();
 		public void OpenUriAction(Uri uri) => Console.WriteLine($"open {uri.AbsoluteUri}");
